@@ -2,7 +2,7 @@
 using Leap.Unity;
 using UnityEngine;
 
-// The engine's part: builds the scene, touches ball 1, runs frames until the game quits.
+// The engine's part: builds the scene, touches ball 1, runs frames till it quits.
 new GameObject("Main").AddComponent<Main>();
 new GameObject("Quit").AddComponent<QuitGame>();
 var hands = new GameObject("Hands").AddComponent<SetLeapHandScale>();
