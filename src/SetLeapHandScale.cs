@@ -21,7 +21,7 @@ public class SetLeapHandScale : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if(leapController != null)
+        if(leapController != null && scaleTheHands)
         {
             foreach (Transform hand in hands)
             {
